@@ -14,12 +14,10 @@ public class Player : Actor {
   }
 
   public virtual void Update() {
-    // The animator reads values from the previous frame, before ControlInput refreshes them, so
-    // animation trails input by one frame.
-    ControlAnimator();
     ControlInput();
     ControlDirection();
     ControlMovement();
+    ControlAnimator();
   }
 
   public virtual void ControlInput() {
